@@ -9,6 +9,7 @@ using Welririx.Core.Data.Paging;
 using Welririx.Core.Business;
 using Welririx.Core.Attributes;
 using Welririx.Resources;
+using AdhocCondition = Welririx.Core.Reporting.AdhocReportFilterBase.AdhocCondition;
 
 namespace Welririx.Core.Reporting
 {

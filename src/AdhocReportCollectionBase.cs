@@ -5,7 +5,6 @@ namespace Welririx.Core.Reporting
 	using System;
 	using System.Xml.Serialization;
 	using System.Runtime.Serialization;
-	using System.ComponentModel;
 	using System.Diagnostics;
 	using System.CodeDom.Compiler;
 	using Welririx.Core;

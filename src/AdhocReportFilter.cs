@@ -3,7 +3,6 @@ using Welririx.Core;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
 using Welririx.Core.Configuration;
-using Welririx.Core.ServerApplication;
 
 
 namespace Welririx.Core.Reporting
@@ -249,9 +248,9 @@ namespace Welririx.Core.Reporting
 						break;
 					case "TIMESTAMP":
 						// Values that start with "@" skip date parsing, unless they start with
-						// "@empid" or "@userid". Those two prefixes, like any other value, must
+						// "@empid" or "@userkey". Those two prefixes, like any other value, must
 						// still parse as a date.
-						if (this.PropertyValue.ToLower().StartsWith("@empid") || this.PropertyValue.ToLower().StartsWith("@userid") || !this.PropertyValue.StartsWith("@"))
+						if (this.PropertyValue.ToLower().StartsWith("@empid") || this.PropertyValue.ToLower().StartsWith("@userkey") || !this.PropertyValue.StartsWith("@"))
 						{
 							// The date is read with SysConfig.Culture, so day and month order
 							// follow the configured culture and not the thread culture.

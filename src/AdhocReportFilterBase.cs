@@ -19,6 +19,56 @@ namespace Welririx.Core.Reporting
         private static object m_SchemaTableSync = new System.Object();
         private AdhocReportFilterBaseData _adhocReportFilterBaseData = new AdhocReportFilterBaseData();
 
+        #region AdhocCondition
+
+        /// <summary>
+        /// The condition of a filter; each upper-case name and its alias are one value, and CheckColumnType depends on the declared order.
+        /// </summary>
+        public enum AdhocCondition
+        {
+            [System.ComponentModel.Description("None")]
+            NONE = 0,
+            BlankNone = NONE,
+            [System.ComponentModel.Description("Equal To")]
+            EQUAL_TO = 1,
+            Equals = EQUAL_TO,
+            [System.ComponentModel.Description("Contains")]
+            CONTAINS = 2,
+            Contains = CONTAINS,
+            [System.ComponentModel.Description("Does Not Contain")]
+            DOESNT_CONTAINS = 3,
+            DoesNotContain = DOESNT_CONTAINS,
+            [System.ComponentModel.Description("Starts With")]
+            StartsWith = 4,
+            [System.ComponentModel.Description("Ends With")]
+            EndsWith = 5,
+            [System.ComponentModel.Description("Not Equal To")]
+            NOT_EQUAL_TO = 6,
+            DoesNotEqual = NOT_EQUAL_TO,
+            [System.ComponentModel.Description("Has No Values")]
+            IS_NO_VALUES = 7,
+            HasNoValues = IS_NO_VALUES,
+            [System.ComponentModel.Description("Has Values")]
+            HAS_VALUES = 8,
+            HasValues = HAS_VALUES,
+            [System.ComponentModel.Description("Wildcard Match")]
+            WILDCARDMATCH = 9,
+            [System.ComponentModel.Description("Greater Than Or Equal To")]
+            GREATER_THAN_OR_EQUAL_TO = 10,
+            GreaterThanOrEquals = GREATER_THAN_OR_EQUAL_TO,
+            [System.ComponentModel.Description("Less Than Or Equal To")]
+            LESS_THAN_OR_EQUAL_TO = 11,
+            LessThanOrEquals = LESS_THAN_OR_EQUAL_TO,
+            [System.ComponentModel.Description("Greater Than")]
+            GREATER_THAN = 12,
+            GreaterThan = GREATER_THAN,
+            [System.ComponentModel.Description("Less Than")]
+            LESS_THAN = 13,
+            LessThan = LESS_THAN
+        }
+
+        #endregion
+
         public AdhocReportFilterBase()
             : base()
         {
@@ -1364,6 +1414,10 @@ namespace Welririx.Core.Reporting
                 return "";
             }
         }
+        /// <summary>
+        /// The system license of Reporting, read by the collection class.
+        /// </summary>
+        public static string LocalSystemLicense { get { return ""; } }
         #endregion
     }
 }

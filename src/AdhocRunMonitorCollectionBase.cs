@@ -2,7 +2,6 @@ using System;
 using System.CodeDom.Compiler;
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using System.ComponentModel;
 using System.Runtime.Serialization;
 
 using Welririx.Core;
