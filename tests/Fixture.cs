@@ -16,12 +16,13 @@ namespace Welririx.Core.Reporting.Tests
     /// <summary>Each test class instance signs "admin" in to a new database file.</summary>
     public abstract class Fixture : IDisposable
     {
-        private readonly string _path = Path.Combine(Path.GetTempPath(), "reporting-test-" + Guid.NewGuid().ToString("N") + ".db");
-
         protected Fixture()
         {
-            User = ServerApplication.SignIn(_path, "admin");
+            DatabasePath = Path.Combine(Path.GetTempPath(), "reporting-test-" + Guid.NewGuid().ToString("N") + ".db");
+            User = ServerApplication.SignIn(DatabasePath, "admin");
         }
+
+        protected string DatabasePath { get; private set; }
 
         protected IAccessUser User { get; private set; }
 
