@@ -115,7 +115,11 @@ namespace Welririx.Core.Business
     {
         private readonly string[] _columns;
 
-        protected FieldData(params string[] columns) : base(columns.Length) { _columns = columns; }
+        protected FieldData(params string[] columns) : base(columns.Length)
+        {
+            _columns = columns;
+            foreach (FieldInfo field in GetType().GetFields().Where(f => f.FieldType == typeof(string))) field.SetValue(this, NullDefault.StringDefault);
+        }
 
         public override int GetColumnIndex(string name) { return Array.IndexOf(_columns, name.ToUpperInvariant()); }
 
@@ -171,7 +175,17 @@ namespace Welririx.Core.Business
         /// <summary>Nothing here is dated, so every record is in effect.</summary>
         public bool IsEffective { get { return true; } }
 
-        protected ComponentProcessStatus ComponentStatus { get { return _status; } }
+        protected ComponentProcessStatus ComponentStatus
+        {
+            get
+            {
+                LoadIfUnused();
+                return _status;
+            }
+        }
+
+        /// <summary>A collection loads here on first use, so that its status tells whether it holds stored items.</summary>
+        internal virtual void LoadIfUnused() { }
 
         /// <summary>The user the component was created for, else the signed-in user.</summary>
         protected IAccessUser UserInfo { get { return _userInfo ?? ServerApplication.CurrentUser; } }
@@ -387,7 +401,7 @@ namespace Welririx.Core.Business
             if (!KeyIsEmpty) return LoadByKey();
             List<string> ids = IDColumns.Select(c => c.Column).Where(c => !Fields.IsNull(c)).ToList();
             if (ids.Count == 0) return Result.NoDataFound;
-            return LoadWhere(string.Join(" AND ", ids.Select((c, i) => c + " = @p" + i)), ids.Select(c => Fields.GetField(c)).ToArray());
+            return LoadWhere(string.Join(" AND ", ids.Select((c, i) => c + " = @p" + i)) + NotNullRecord(SchemaData, ""), ids.Select(c => Fields.GetField(c)).ToArray());
         }
 
         public virtual Result LoadByKey()
@@ -399,8 +413,7 @@ namespace Welririx.Core.Business
         private Result LoadWhere(string condition, object[] args)
         {
             SchemaTable table = SchemaData;
-            DataTable rows = Provider.Query("SELECT * FROM " + table.Name + " WHERE " + condition + NotNullRecord(table, "")
-                + " ORDER BY " + table.KeyColumn + " LIMIT 1", args);
+            DataTable rows = Provider.Query("SELECT * FROM " + table.Name + " WHERE " + condition + " ORDER BY " + table.KeyColumn + " LIMIT 1", args);
             _loadTried = true;
             if (rows.Rows.Count == 0) return Result.NoDataFound;
             Fill(rows.Rows[0]);

@@ -23,20 +23,20 @@ namespace Welririx.Core.Business
         /// <summary>The component that owns this collection.</summary>
         protected IComponent Parent { get { return _owner; } }
 
-        public int Count { get { AutoLoad(); return _items.Count; } }
+        public int Count { get { LoadIfUnused(); return _items.Count; } }
 
-        public IComponent this[int index] { get { AutoLoad(); return _items[index]; } }
+        public IComponent this[int index] { get { LoadIfUnused(); return _items[index]; } }
 
         public IEnumerator GetEnumerator()
         {
-            AutoLoad();
+            LoadIfUnused();
             return _items.ToList().GetEnumerator();
         }
 
         /// <summary>Adds an item; it takes the owner's key when the owner is saved.</summary>
         public void Add(IComponent item)
         {
-            AutoLoad();
+            LoadIfUnused();
             Component component = (Component)item;
             component._owner = this;
             _items.Add(component);
@@ -74,7 +74,7 @@ namespace Welririx.Core.Business
             return rows.Rows.Count == 0 ? Result.NoDataFound : Result.Success;
         }
 
-        private void AutoLoad()
+        internal override void LoadIfUnused()
         {
             if (!_itemsLoaded && SchemaData.Columns.Any(c => !Fields.IsNull(c.Name))) LoadByID();
         }
