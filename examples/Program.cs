@@ -23,6 +23,7 @@ public static class Program
         // Categories, each with its permission group.
         var finance = new AdhocReportCategory { CategoryName = "Finance" };
         Show("Add category Finance", finance.Add());
+        ShowGroup(user, finance.GetAccessPath(""));
         var quarterly = new AdhocReportCategory { CategoryName = "Quarterly", Parent = finance };
         Show("Add category Quarterly under Finance", quarterly.Add());
         ShowGroup(user, quarterly.GetAccessPath(""));
@@ -33,6 +34,10 @@ public static class Program
         Items(report.ReportColumns).Add(new AdhocOutputCol { PropertyName = "AdhocReport.ReportCategory.CategoryName", DisplayName = "Category" });
         Items(report.ReportFilters).Add(Filter("AdhocReport.ReportName", Condition.CONTAINS, "Sale", "VARCHAR", Concatinator.AND));
         Items(report.ReportFilters).Add(Filter("AdhocReport.AddedDateTime", Condition.EQUAL_TO, "@today", "TIMESTAMP", Concatinator.NotDesignated));
+        Show("ValidateReportRun", report.ValidateReportRun());
+        var bad = Filter("AdhocReport.ReportName", Condition.GREATER_THAN, "", "VARCHAR", Concatinator.NotDesignated);
+        Show("CheckColumnType of GREATER_THAN on a VARCHAR filter", bad.CheckColumnType());
+        Show("ValidatePropertyValue of a blank value", bad.ValidatePropertyValue());
         Show("Save report", report.SaveReportInternal(null));
         Console.WriteLine("  ReportQuery: " + report.ReportQuery);
         var other = NewReport("Sales by region", quarterly, ReportScope.Public);
@@ -57,7 +62,7 @@ public static class Program
         Show("Run report", reloaded.RunReport(out pager));
         ShowRows(reloaded.ReportQuery, pager);
         var dateFilter = (AdhocReportFilter)Enumerate(reloaded.ReportFilters)[1];
-        Show("Run with a date range on the date filter", reloaded.RunReport(DateTime.Today.AddDays(-7), DateTime.Today.AddDays(-1), dateFilter.ReportFilterKey, out pager));
+        Show("Run with a date range on the date filter", reloaded.RunReport(DateTime.Today.AddDays(-1), DateTime.Today, dateFilter.ReportFilterKey, out pager));
         ShowRows(reloaded.ReportQuery, pager);
         var distinct = NewReport("Distinct names", quarterly, ReportScope.My);
         distinct.OnlyDistinct = true;
