@@ -330,7 +330,8 @@ namespace Welririx.Core.Business
             SchemaColumn by = SchemaData.Columns.GetByCommonID(byCommonId);
             SchemaColumn time = SchemaData.Columns.GetByCommonID(timeCommonId);
             if (by != null) SetColumn(by.Name, UserInfo.UserName);
-            if (time != null) SetColumn(time.Name, DateTime.Parse(DateTime.Now.ToString(DataProvider.DateFormat), CultureInfo.InvariantCulture));
+            DateTime now = DateTime.Now;
+            if (time != null) SetColumn(time.Name, now.AddTicks(-(now.Ticks % TimeSpan.TicksPerSecond)));
         }
 
         private void Saved()

@@ -200,8 +200,8 @@ namespace Welririx.Core.Data
                 case ComparisonOperator.LessThanOrEquals: return name + " <= " + Parameter(value);
                 case ComparisonOperator.Like: return name + " LIKE " + Parameter(Anywhere(value));
                 case ComparisonOperator.NotLike: return name + " NOT LIKE " + Parameter(Anywhere(value));
-                case ComparisonOperator.StartsWith: return name + " LIKE " + Parameter(Convert.ToString(value, CultureInfo.InvariantCulture) + "%");
-                case ComparisonOperator.EndsWith: return name + " LIKE " + Parameter("%" + Convert.ToString(value, CultureInfo.InvariantCulture));
+                case ComparisonOperator.StartsWith: return name + " LIKE " + Parameter(Text(value) + "%");
+                case ComparisonOperator.EndsWith: return name + " LIKE " + Parameter("%" + Text(value));
                 case ComparisonOperator.IsNull: return name + " IS NULL";
                 default: return name + " IS NOT NULL";
             }
@@ -209,8 +209,14 @@ namespace Welririx.Core.Data
 
         private static string Anywhere(object value)
         {
-            string text = Convert.ToString(value, CultureInfo.InvariantCulture);
+            string text = Text(value);
             return text.Contains("%") ? text : "%" + text + "%";
+        }
+
+        /// <summary>A value as the text it is stored as, for LIKE patterns.</summary>
+        private static string Text(object value)
+        {
+            return Convert.ToString(DataProvider.ToDb(value), CultureInfo.InvariantCulture);
         }
 
         /// <summary>A literal converted to the column's type: I a number, T a date read with SysConfig.Culture.</summary>
@@ -246,12 +252,6 @@ namespace Welririx.Core.Data
             SchemaTable table = SchemaRegistry.FindByCommonID(op.ProductFamily, segments[0]);
             string alias = "t0";
             string prefix = segments[0];
-            if (table != _base)
-            {
-                SchemaColumn link = _base.Columns.FirstOrDefault(c => c.FKey == table.ProductFamily + "." + table.Name);
-                if (link == null) throw new ArgumentException(op.Path + ": " + _base.Name + " has no foreign key to " + table.Name + ".");
-                alias = Join("t0", link, table, prefix);
-            }
             for (int i = 1; i < segments.Length; i++)
             {
                 column = table.Columns.GetByCommonID(segments[i]);

@@ -191,16 +191,11 @@ namespace Welririx.Core.Data
             }
         }
 
-        /// <summary>A table by product family and CommonID, else by a CommonID unique in all families.</summary>
+        /// <summary>A table by product family and CommonID.</summary>
         internal static SchemaTable FindByCommonID(string productFamily, string commonId)
         {
             Load();
             SchemaTable table = _tables.FirstOrDefault(t => t.ProductFamily == productFamily && t.CommonID == commonId);
-            if (table == null)
-            {
-                var any = _tables.Where(t => t.CommonID == commonId).ToList();
-                table = any.Count == 1 ? any[0] : null;
-            }
             if (table == null) throw new ArgumentException("No table has the common ID " + productFamily + "." + commonId);
             return table;
         }
