@@ -52,9 +52,7 @@ namespace Welririx.Core.Attributes
     [AttributeUsage(AttributeTargets.All)]
     public sealed class ClientVisibilityAttribute : Attribute
     {
-        public ClientVisibilityAttribute(ClientVisibility.VisibilityLevel level) { Level = level; }
-
-        public ClientVisibility.VisibilityLevel Level { get; private set; }
+        public ClientVisibilityAttribute(ClientVisibility.VisibilityLevel level) { }
     }
 }
 
