@@ -257,7 +257,8 @@ namespace Welririx.Core.Business
             Result result = Validate();
             if (!result.IsSuccess) return result;
             SchemaTable table = SchemaData;
-            if (KeyIsEmpty)
+            bool newKey = KeyIsEmpty;
+            if (newKey)
             {
                 Fields.SetField(KeyColumn, Provider.NextKey(table.Columns.GetByName(KeyColumn).RefTable));
                 Fields.SetNotNull(KeyColumn);
@@ -274,7 +275,18 @@ namespace Welririx.Core.Business
             Provider.Execute("INSERT INTO " + table.Name + " (" + string.Join(", ", names) + ") VALUES ("
                 + string.Join(", ", names.Select((n, i) => "@p" + i)) + ")", args);
             Saved();
-            return ProcessCollectionsRecursively ? SaveChildCollections() : result;
+            if (ProcessCollectionsRecursively) result = SaveChildCollections();
+            if (!result.IsSuccess && newKey) Unsaved();
+            return result;
+        }
+
+        /// <summary>Gives back the key of an add that is rolled back, so the component can be added again.</summary>
+        internal void Unsaved()
+        {
+            Fields.SetField(KeyColumn, NullDefault.IntDefault);
+            Fields.SetNull(KeyColumn);
+            IsLoaded = false;
+            _status = ComponentProcessStatus.New;
         }
 
         /// <summary>Validates, stamps and writes the changed columns, then saves the cached child
@@ -344,11 +356,15 @@ namespace Welririx.Core.Business
         private Result SaveChildCollections()
         {
             Result result = Result.Success;
+            var saved = new List<ComponentCollection>();
             foreach (ComponentCollection collection in _children.Values.OfType<ComponentCollection>().ToList())
             {
+                saved.Add(collection);
                 result += collection.SaveItems(this);
                 if (!result.IsSuccess) break;
             }
+            // The owner's save is rolled back, so the items added with it are new again.
+            if (!result.IsSuccess) saved.ForEach(c => c.ForgetAdded());
             return result;
         }
 

@@ -13,6 +13,7 @@ namespace Welririx.Core.Business
     {
         private readonly List<Component> _items = new List<Component>();
         private bool _itemsLoaded;
+        private readonly List<Component> _added = new List<Component>();
 
         protected ComponentCollection() { }
 
@@ -92,15 +93,24 @@ namespace Welririx.Core.Business
         {
             Result result = Result.Success;
             List<DBParentLinkage> links = ParentLinkages.Where(l => l.ParentTable == owner.TableName).ToList();
+            _added.Clear();
             foreach (Component item in _items.ToList())
             {
                 foreach (DBParentLinkage link in links) item.LinkTo(owner, link);
+                if (item.KeyIsEmpty) _added.Add(item);
                 result += item.KeyIsEmpty ? item.Add() : item.Fields.AnyDirty ? item.Update() : Result.Success;
                 if (!result.IsSuccess) return result;
             }
             foreach (DBParentLinkage link in links) LinkTo(owner, link);
             Loaded();
             return result;
+        }
+
+        /// <summary>Gives back the keys of the items the last save added.</summary>
+        internal void ForgetAdded()
+        {
+            _added.ForEach(item => item.Unsaved());
+            _added.Clear();
         }
     }
 }

@@ -101,6 +101,13 @@ namespace Welririx.Core.Reporting.Tests
             Assert.Contains("NOT_EQUAL_TO", saved.Description);
             foreach (string table in new[] { "ADHOCRPT", "ADHOCOPCOL", "ADHOCFILTER" })
                 Assert.Equal(0L, Rows(table, table + "KEY > 1"));
+
+            // Corrected, the same report saves with all its children.
+            List<AdhocReportFilter>(report.ReportFilters)[1].Condition = Condition.NOT_EQUAL_TO;
+            Assert.True(report.SaveReportInternal(null).IsSuccess);
+            foreach (string table in new[] { "ADHOCRPT", "ADHOCOPCOL" })
+                Assert.Equal(1L, Rows(table, table + "KEY > 1"));
+            Assert.Equal(2L, Rows("ADHOCFILTER", "ADHOCFILTERKEY > 1"));
         }
 
         [Fact]
