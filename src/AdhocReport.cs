@@ -281,11 +281,19 @@ namespace Welririx.Core.Reporting
                 DBOperativeCollection selectOps, whereOps, orderByOps;
                 string rsQuery = "";
 
-                // Get Operatives from Select, Where, Order By and IDOperatives
-                result = GetAllOperatives( out selectOps, out whereOps, out orderByOps );
+                // Get Operatives from Select, Where, Order By and IDOperatives. A value that can't
+                // be read (a date filter's text) throws; it fails the save like any other failure.
+                try
+                {
+                    result = GetAllOperatives( out selectOps, out whereOps, out orderByOps );
 
-                if ( result.IsSuccess )
-                    result = ServerApplication.GenerateSQL( UserInfo.UsersDefaultProvider, selectOps, whereOps, orderByOps, ref rsQuery );
+                    if ( result.IsSuccess )
+                        result = ServerApplication.GenerateSQL( UserInfo.UsersDefaultProvider, selectOps, whereOps, orderByOps, ref rsQuery );
+                }
+                catch ( Exception exc )
+                {
+                    result = new Result( 0, ResultSeverity.Error, exc );
+                }
 
                 if ( result.IsSuccess && !string.IsNullOrEmpty( rsQuery ) )
                     ReportQuery = rsQuery;
@@ -294,10 +302,10 @@ namespace Welririx.Core.Reporting
                 User = this.UserInfo;
 
                 // A ReportKey above 1 is treated as an existing report to update. Otherwise the
-                // report is added.
-                if ( this.ReportKey > 1 )
+                // report is added. A failure to build the query is kept, and nothing is saved.
+                if ( result.IsSuccess && this.ReportKey > 1 )
                     result = this.Update();
-                else
+                else if ( result.IsSuccess )
                     result = this.Add();
 
                 //Remove Associated Data

@@ -111,6 +111,26 @@ namespace Welririx.Core.Reporting.Tests
         }
 
         [Fact]
+        public void AQueryThatCannotBeBuiltFailsTheSaveAndSavesNothing()
+        {
+            int key = SavedReport().ReportKey;
+            var loaded = new AdhocReport { ReportKey = key };
+            string query = loaded.ReportQuery;
+            List<AdhocOutputCol>(loaded.ReportColumns)[1].PropertyName = "AdhocReport.NoSuchProperty";
+
+            Assert.False(loaded.SaveReportInternal(null).IsSuccess);
+            var reloaded = new AdhocReport { ReportKey = key };
+            Assert.Equal(query, reloaded.ReportQuery);
+            Assert.Equal("AdhocReport.ReportDesc", List<AdhocOutputCol>(reloaded.ReportColumns)[1].PropertyName);
+
+            // A date filter whose value is no date fails the save instead of throwing out of it.
+            AdhocReport report = NewReport("Bad date", "AdhocReport.ReportName");
+            Items(report.ReportFilters).Add(Filter("AdhocReport.AddedDateTime", Condition.EQUAL_TO, "last week", "TIMESTAMP"));
+            Assert.False(report.SaveReportInternal(null).IsSuccess);
+            Assert.Equal(1L, Rows("ADHOCRPT", "ADHOCRPTKEY > 1"));
+        }
+
+        [Fact]
         public void AReportWithoutTableMonikerIsRefused()
         {
             // SaveReportInternal needs the table's product family first, so the check is reached through Add.
