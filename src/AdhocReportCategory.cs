@@ -125,7 +125,7 @@ namespace Welririx.Core.Reporting
                     }
                     // Runs after the lookup above so the old names are read before this row
                     // changes.
-                    result = UpdateInternal();
+                    result += UpdateInternal();
 
                     // An access id is found only when the lookup succeeded and returned a positive
                     // id; in that case the access entry and its group are renamed to the new
